@@ -111,7 +111,7 @@ public static class Program
 	/// "名前: x,y,z 部品..."。部品の後ろの "-" は無効、"x,y,z" は BoxCollider の大きさ。
 	/// 空の AudioClip と Texture には、フィールドの名前の空のものを入れる。
 	/// </summary>
-	public static void Build(string scene)
+	static void Build(string scene)
 	{
 		string at = null;
 		foreach (string raw in File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "scenes.txt")))

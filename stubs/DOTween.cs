@@ -86,7 +86,7 @@ namespace DG.Tweening
 		public static Tweener DOLocalRotate(this Transform target, Vector3 endValue, float duration) => DOTween.To(duration, () =>
 		{
 			Vector3 start = target.localEulerAngles;
-			return p => target.localEulerAngles = new Vector3(start.x + (endValue.x - start.x) * p, start.y + (endValue.y - start.y) * p, start.z + (endValue.z - start.z) * p);
+			return p => target.localEulerAngles = Vector3.Lerp(start, endValue, p);
 		});
 	}
 }

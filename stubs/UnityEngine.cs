@@ -16,7 +16,7 @@ namespace UnityEngine
 		public const float FrameTime = 0.02f;
 		public static TextWriter Out = Console.Out;
 		public static Action<string> SceneBuilder;
-		public static double time;
+		internal static double time;
 		internal static List<GameObject> objects = new List<GameObject>();
 		internal static List<GameObject> destroyed = new List<GameObject>();
 		internal static List<(double due, MonoBehaviour target, string method)> invokes = new List<(double, MonoBehaviour, string)>();
@@ -228,6 +228,7 @@ namespace UnityEngine
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 		public float this[int i] => i == 0 ? x : i == 1 ? y : z;
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
 		public static bool operator ==(Vector3 a, Vector3 b) => a.x == b.x && a.y == b.y && a.z == b.z;
 		public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
 		public override bool Equals(object o) => o is Vector3 v && v == this;
@@ -246,6 +247,7 @@ namespace UnityEngine
 		public static Color red => new Color(1, 0, 0);
 		public static Color green => new Color(0, 1, 0);
 		public static Color white => new Color(1, 1, 1);
+		public static Color Lerp(Color a, Color b, float t) => new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
 	}
 
 	public struct Ray

@@ -23,7 +23,7 @@ public class iTween
 	{
 		Vector3 a = get();
 		Vector3 b = new Vector3(Get(args, "x", a.x), Get(args, "y", a.y), Get(args, "z", a.z));
-		return p => set(new Vector3(a.x + (b.x - a.x) * p, a.y + (b.y - a.y) * p, a.z + (b.z - a.z) * p));
+		return p => set(Vector3.Lerp(a, b, p));
 	};
 
 	public static void RotateTo(GameObject target, Hashtable args) =>
@@ -37,6 +37,6 @@ public class iTween
 	{
 		Material m = target.GetComponent<Renderer>().material;
 		Color a = m.color;
-		return p => m.color = new Color(a.r + (color.r - a.r) * p, a.g + (color.g - a.g) * p, a.b + (color.b - a.b) * p, a.a + (color.a - a.a) * p);
+		return p => m.color = Color.Lerp(a, color, p);
 	});
 }
