@@ -52,7 +52,7 @@ namespace DG.Tweening
 
 	public static class DOTween
 	{
-		/// <summary>次のフレームから動く。Sequence に入ったものはその Sequence が動かす。</summary>
+		/// <summary>作ったフレームのトゥイーンの番から動く。Sequence に入ったものはその Sequence が動かす。</summary>
 		internal static T Play<T>(T t) where T : Tween
 		{
 			Engine.Animate(dt => t.inSequence || t.Update(dt));
