@@ -979,10 +979,8 @@ public class UITouch_Title : MonoBehaviour {
 	}
 	
 	public void Itembtn09(){
-		// This handler updates Item09 and then Item10 on one tap. If both start at 1, the Item10
-		// block runs Sentakukaijyo, which puts Item09 back to 1, so Item10 ends as the selected
-		// one. If Item09 was 2 and Item10 is 1, Item09 is first cleared to 1 and then Item10
-		// becomes 2.
+		// This handler serves Item09 and, only while Item09 is neither held nor selected, Item10.
+		// A tap that changes Item09 returns before the Item10 block.
 		int getItemNo = PlayerPrefs.GetInt ("Item09");
 		if (getItemNo == 1) {
 			Sentakukaijyo();
@@ -992,6 +990,7 @@ public class UITouch_Title : MonoBehaviour {
 			us = GameObject.Find ("Itembtn04").GetComponent<UISprite> ();
 			us.spriteName = "item09s";
 			GameObject.Find ("SoundManegers").SendMessage ("SE_sentaku");
+			return;
 		} else if (getItemNo == 2) 
 		{
 			PlayerPrefs.SetInt("Item09",1);
@@ -999,9 +998,8 @@ public class UITouch_Title : MonoBehaviour {
 			us = GameObject.Find ("Itembtn04").GetComponent<UISprite> ();
 			us.spriteName = "item09";
 			GameObject.Find ("SoundManegers").SendMessage ("SE_sentaku");
+			return;
 		}
-		// This second check reads Item10 after the first block may already have changed the saved
-		// values.
 		int getItemNo02 = PlayerPrefs.GetInt ("Item10");
 		if (getItemNo02 == 1) {
 			Sentakukaijyo();

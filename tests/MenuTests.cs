@@ -74,13 +74,16 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Itembtn09HandlesItem09ThenItem10()
+	public void Itembtn09ServesItem10OnlyWhileItem09IsNotHeld()
 	{
 		Save("Item09 1;Item10 1");
-		string[] lines = Again("click Itembtn09;show Itembtn04");
-		Assert.Equal(2, Sounds(lines).Length);
-		Assert.EndsWith("sprite=item10s", lines[2]);
-		Assert.Equal((1, 2), (PlayerPrefs.GetInt("Item09"), PlayerPrefs.GetInt("Item10")));
+		Assert.EndsWith("sprite=item09s", Shown(Again("click Itembtn09;show Itembtn04"), "Itembtn04"));
+		Assert.Equal((2, 1), (PlayerPrefs.GetInt("Item09"), PlayerPrefs.GetInt("Item10")));
+		Assert.EndsWith("sprite=item09", Shown(Again("click Itembtn09;show Itembtn04"), "Itembtn04"));
+		Assert.Equal((1, 1), (PlayerPrefs.GetInt("Item09"), PlayerPrefs.GetInt("Item10")));
+		Save("Item09 3;Item10 1");
+		Assert.EndsWith("sprite=item10s", Shown(Again("click Itembtn09;show Itembtn04"), "Itembtn04"));
+		Assert.Equal(2, PlayerPrefs.GetInt("Item10"));
 	}
 
 	[Fact]
